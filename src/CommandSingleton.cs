@@ -6,7 +6,7 @@ using System.Text;
 
 public class CommandSingleton {
     private static readonly object _numLock = new object();
-    private static readonly Mutex _mutex = new Mutex();
+    private static readonly Mutex _mutex = new Mutex(false, "KioskCommandFile");
     /// <summary>
     /// Stripping "\bin" and "\Debug" makes a debug build share the project folder's Resources, so
     /// both sides must resolve the same path.
@@ -17,12 +17,17 @@ public class CommandSingleton {
         using (FileSystemWatcher watcher = new FileSystemWatcher(pathApplication + "Resources")) {
             watcher.Filter = "command.txt";
             watcher.NotifyFilter = NotifyFilters.LastWrite;
-            // LastWrite can fire several times for one write, so the same command may be executed
-            // more than once; the handler reads the whole file rather than using event data.
+            // LastWrite fires several times for one write (the file is truncated, then written), so the
+            // handler executes a command only when the file's write time differs from the last one it
+            // executed; an empty read, caught between truncation and writing, waits for the next change.
+            DateTime lastExecuted = DateTime.MinValue;
             watcher.Changed += async (sender, e) => {
                 try {
                     if (cancellationToken.IsCancellationRequested) return;
                     string command = ReadCommand();
+                    DateTime written = File.GetLastWriteTimeUtc(e.FullPath);
+                    if (command.Length == 0 || written == lastExecuted) return;
+                    lastExecuted = written;
                     await commandExecutor(command);
                 } catch (Exception ex) {
                     Console.WriteLine($"Error executing command: {ex.Message}");
@@ -41,8 +46,8 @@ public class CommandSingleton {
 
     public static void SendCommand(string value) {
         lock (_numLock) {
-            // The Mutex is unnamed, so it only serializes within this process; _numLock already
-            // does that, and another kiosk process writing the file is not excluded.
+            // _numLock serializes this process's threads; the named Mutex makes SendCommand and
+            // ReadCommand in other kiosk processes wait too.
             if (_mutex.WaitOne()) {
                 try {
                     try {
