@@ -5,7 +5,7 @@ using System.IO;
 using System.Text;
 
 public class CommandSingleton {
-    private static readonly object _numLock = new object();
+    private static readonly object _commandFileLock = new object();
     private static readonly Mutex _mutex = new Mutex(false, "KioskCommandFile");
     /// <summary>
     /// Stripping "\bin" and "\Debug" makes a debug build share the project folder's Resources, so
@@ -45,8 +45,8 @@ public class CommandSingleton {
 
 
     public static void SendCommand(string value) {
-        lock (_numLock) {
-            // _numLock serializes this process's threads; the named Mutex makes SendCommand and
+        lock (_commandFileLock) {
+            // _commandFileLock serializes this process's threads; the named Mutex makes SendCommand and
             // ReadCommand in other kiosk processes wait too.
             if (_mutex.WaitOne()) {
                 try {
@@ -66,7 +66,7 @@ public class CommandSingleton {
         }
     }
     public static string ReadCommand() {
-        lock (_numLock) {
+        lock (_commandFileLock) {
             if (_mutex.WaitOne()) {
                 try {
                     try {
