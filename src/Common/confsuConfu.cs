@@ -391,14 +391,14 @@ namespace Common {
         System.Collections.Generic.Dictionary<string, string> nameValues = new System.Collections.Generic.Dictionary<string, string>();
         public System.Collections.Generic.Dictionary<string, string> GetNamesValues() {
             try {
-                System.Collections.Generic.Dictionary<string, string> fields = new System.Collections.Generic.Dictionary<string, string>();
+                System.Collections.Generic.Dictionary<string, string> values = new System.Collections.Generic.Dictionary<string, string>();
                 System.Type type = this.GetType();
 
                 // Reflect all the properties in the class
-                foreach (var field in type.GetProperties()) {
-                    fields[field.Name] = field.GetValue(this, null)?.ToString();
+                foreach (var property in type.GetProperties()) {
+                    values[property.Name] = property.GetValue(this, null)?.ToString();
                 }
-                return fields;
+                return values;
             }
             catch (System.Exception) {
                 throw;
@@ -410,8 +410,8 @@ namespace Common {
                 System.Type type = this.GetType();
 
                 // Reflect all the properties in the class
-                foreach (var field in type.GetProperties()) {
-                    nameValues.Add(field.Name, field.GetValue(this, null)?.ToString());
+                foreach (var property in type.GetProperties()) {
+                    nameValues.Add(property.Name, property.GetValue(this, null)?.ToString());
                     Common.CommonFunctions.SetConfigValue(pathXml, 1, 0, nameValues);
                 }
             }
